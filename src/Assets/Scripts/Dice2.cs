@@ -1,0 +1,43 @@
+using UnityEngine;
+using System.Collections;
+
+	public class Dice2 : MonoBehaviour {
+		private Sprite[] diceSides;
+		public static  int WinSide = 0;
+		public static bool GameEnd = false;
+		public static bool isGameStarted = false;
+		private SpriteRenderer rend;
+		public static bool hello = false;
+
+		// Use this for initialization
+		void Start () {
+			rend = GetComponent<SpriteRenderer> ();
+			isGameStarted = false;
+			GameEnd = false;
+			diceSides = Resources.LoadAll<Sprite> ("DiceSides/GameEasy/");
+		}
+
+		public void Startgame () {
+			if (GameEnd == false && isGameStarted == false && TextScript.Prediction !=0) {
+				StartCoroutine ("RollTheDice");
+				isGameStarted = true;
+				hello = false;
+			}
+		}
+
+		private IEnumerator RollTheDice () {
+			int randomDiceSideBot = 0;
+			int finalSideBot = 0;
+
+			for (int i = 0; i <= 40; i++) {
+				randomDiceSideBot = Random.Range (0, 6);
+				rend.sprite = diceSides [randomDiceSideBot];
+				yield return new WaitForSeconds (0.05f);  // анимация кубика
+			}
+			finalSideBot = randomDiceSideBot + 1;
+			WinSide = finalSideBot;
+			GameEnd = true;
+			isGameStarted = false;
+			hello = true;
+		}
+	}
