@@ -111,4 +111,45 @@ using Xunit;
 			Assert.Equal ("Your Prediction", TextScript.PredictionText);
 			Assert.Equal ("Computer Prediction", ComputerPredictionTextScript.BotPredictionText);
 		}
+
+		[Theory]
+		[InlineData (99, 50, "YOU WIN GAME")]
+		[InlineData (50, 99, "YOU LOSE GAME")]
+		public void GameOverShowsWhoWonAndAgainPlaysOn (int player, int computer, string outcome) {
+			Menu ();
+			Host.Do ("play");
+			string screen = "";
+			for (int i = 0; i < 200 && !screen.Contains ("Game over text"); i++) {
+				TextScript.PlayerScore = player;
+				TextScript.ComputerScore = computer;
+				Host.Do ("predict 1");
+				screen = Host.Do ("roll");
+			}
+			Assert.Contains ("Game over text: " + outcome + "\nbuttons: again\n", screen);
+			Assert.EndsWith ("player 10 | computer 10", screen);
+			screen = Host.Do ("again");
+			Assert.Contains ("Your prediction image: hidden\nComputer's prediction image: hidden\n", screen);
+			Assert.Contains ("buttons: predict 1 predict 2 predict 3 predict 4 predict 5 predict 6 roll menu\n", screen);
+		}
+
+		// The prediction is the face the last round's die showed, and misses.
+		[Fact]
+		public void MissingLastRoundsFaceStillEndsTheRound () {
+			Menu ();
+			Host.Do ("play");
+			Host.Do ("predict 1");
+			Host.Do ("roll");
+			for (int i = 0; i < 50; i++) {
+				int last = Dice.WinSide;
+				TextScript.PlayerScore = TextScript.ComputerScore = 50;
+				Host.Do ("predict " + last);
+				string screen = Host.Do ("roll");
+				if (Dice.WinSide != last) {
+					Assert.Contains ("Your prediction image: DiceSidesBot" + last + " " + Red, screen);
+					Assert.Contains ("roll menu\n", screen);
+					return;
+				}
+			}
+			Assert.Fail ("the die never missed");
+		}
 	}

@@ -9,9 +9,11 @@ using UnityEngine;
 			if (TextScript.PlayerScore>=100) {
 			    Invoke ("GameEnd", 3f);
 			    TextScript.DiceResultText = "YOU WIN GAME";
+			    text = "YOU WIN GAME";
 		    } else if (TextScript.ComputerScore>=100) {
 			    Invoke ("GameEnd", 3f);
 			    TextScript.DiceResultText = "YOU LOSE GAME";
+			    text = "YOU LOSE GAME";
 			}
 		}
 	public void GameEnd() {

@@ -23,7 +23,7 @@ using UnityEngine.UI;
 			if (Dice.WinSide == TextScript.Prediction && Dice2.GameEnd && Dice.GameEnd && TextScript.Prediction != 0 ) {
 			    m_Image.color = new Color32 (34, 233, 34, 255);
 			    game.SetActive(true);
-		    } else if (TextScript.PlayerDice != PredictionSide && Dice2.GameEnd && Dice.GameEnd && TextScript.Prediction != 0) {
+		    } else if (Dice.WinSide != PredictionSide && Dice2.GameEnd && Dice.GameEnd && TextScript.Prediction != 0) {
 			    m_Image.color = new Color32 (242, 37, 37, 255);
 			    game.SetActive(true);
 			}
