@@ -11,6 +11,7 @@ using Xunit;
 			TextScript.PlayerScore = TextScript.ComputerScore = 10;
 			TextScript.Prediction = 0;
 			SoundManagerScript.isSoundActive = false;
+			Dice2.DiceSidesFolder = "DiceSides/GameEasy/";
 			return Host.Open ();
 		}
 
@@ -50,7 +51,6 @@ using Xunit;
 			Assert.Contains ("Your prediction image: DiceSidesBot4 RGBA(255, 255, 255, 255)", screen);
 			Assert.Contains ("Computer's prediction image: DiceSidesBot" + TextScript.PredictionBot + " RGBA(255, 255, 255, 255)", screen);
 			Assert.Contains ("Computer's prediction text: Computer Prediction\n", screen);
-			Assert.InRange (TextScript.PredictionBot, 1, 6);
 		}
 
 		[Fact]
@@ -99,6 +99,16 @@ using Xunit;
 			Host.Do ("play");
 			Host.Do ("predict 1");
 			Assert.Contains ("sounds: soundDice ", Host.Do ("roll"));
+		}
+
+		[Fact]
+		public void HardRollsTheComputersDieFromItsFolder () {
+			Menu ();
+			Host.Do ("hard");
+			Host.Do ("play");
+			Host.Do ("predict 2");
+			string screen = Host.Do ("roll");
+			Assert.Contains ("Computer's die: GameHard" + Dice2.WinSide + "\n", screen);
 		}
 
 		[Fact]

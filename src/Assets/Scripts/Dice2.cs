@@ -8,13 +8,14 @@ using System.Collections;
 		public static bool isGameStarted = false;
 		private SpriteRenderer rend;
 		public static bool hello = false;
+		public static string DiceSidesFolder = "DiceSides/GameEasy/";
 
 		// Use this for initialization
 		void Start () {
 			rend = GetComponent<SpriteRenderer> ();
 			isGameStarted = false;
 			GameEnd = false;
-			diceSides = Resources.LoadAll<Sprite> ("DiceSides/GameEasy/");
+			diceSides = Resources.LoadAll<Sprite> (DiceSidesFolder);
 		}
 
 		public void Startgame () {

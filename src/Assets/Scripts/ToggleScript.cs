@@ -6,12 +6,15 @@ using UnityEngine;
 		}
 
 		public void GameEasy(bool easy) {
-				
+			if (easy)
+				Dice2.DiceSidesFolder = "DiceSides/GameEasy/";
 		}
 		public void GameNormal(bool normal) {
-
+			if (normal)
+				Dice2.DiceSidesFolder = "DiceSides/GameNormal/";
 		}
 		public void GameHard(bool hard) {
-
+			if (hard)
+				Dice2.DiceSidesFolder = "DiceSides/GameHard/";
 		}
 	}
