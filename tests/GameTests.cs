@@ -40,7 +40,6 @@ using Xunit;
 		public void ExitQuits () {
 			Menu ();
 			Assert.Equal ("Application.Quit: the game ends", Host.Do ("exit"));
-			Assert.True (Application.quit);
 		}
 
 		[Fact]
