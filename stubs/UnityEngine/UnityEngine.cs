@@ -45,7 +45,7 @@ namespace UnityEngine {
 		}
 
 		public T AddComponent<T> () where T : Component, new() {
-			T component = new T { gameObject = this, name = name };
+			T component = new T { gameObject = this };
 			components.Add (component);
 			return component;
 		}
