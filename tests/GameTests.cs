@@ -139,6 +139,12 @@ using Xunit;
 			screen = Host.Do ("again");
 			Assert.Contains ("Your prediction image: hidden\nComputer's prediction image: hidden\n", screen);
 			Assert.Contains ("buttons: predict 1 predict 2 predict 3 predict 4 predict 5 predict 6 roll menu\n", screen);
+			// Again clicked half a second after the game over panel shows: the new game stays.
+			TextScript.PlayerScore = player + 1;
+			TextScript.ComputerScore = computer + 1;
+			for (int i = 0; i < 210; i++)
+				Engine.Frame (1f / 60);
+			Assert.Contains ("buttons: predict 1 ", Host.Do ("again"));
 		}
 
 		// The prediction is the face the last round's die showed, and misses.

@@ -62,12 +62,20 @@ namespace UnityEngine {
 			Engine.Step (this, (IEnumerator)Call (methodName));
 		}
 
+		List<string> invoking = new List<string> ();
+
 		public void Invoke (string methodName, float time) {
+			invoking.Add (methodName);
 			Engine.Step (this, Later (methodName, time));
+		}
+
+		public bool IsInvoking (string methodName) {
+			return invoking.Contains (methodName);
 		}
 
 		IEnumerator Later (string methodName, float time) {
 			yield return new WaitForSeconds (time);
+			invoking.Remove (methodName);
 			Call (methodName);
 		}
 

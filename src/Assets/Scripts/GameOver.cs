@@ -7,11 +7,11 @@ using UnityEngine;
 
 	void Update() {
 			if (TextScript.PlayerScore>=100) {
-			    Invoke ("GameEnd", 3f);
+			    if (!IsInvoking ("GameEnd")) Invoke ("GameEnd", 3f);
 			    TextScript.DiceResultText = "YOU WIN GAME";
 			    text = "YOU WIN GAME";
 		    } else if (TextScript.ComputerScore>=100) {
-			    Invoke ("GameEnd", 3f);
+			    if (!IsInvoking ("GameEnd")) Invoke ("GameEnd", 3f);
 			    TextScript.DiceResultText = "YOU LOSE GAME";
 			    text = "YOU LOSE GAME";
 			}
