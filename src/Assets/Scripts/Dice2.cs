@@ -7,7 +7,7 @@ using System.Collections;
 		public static bool GameEnd = false;
 		public static bool isGameStarted = false;
 		private SpriteRenderer rend;
-		public static bool hello = false;
+		public static bool isRollFinished = false;
 		public static string DiceSidesFolder = "DiceSides/GameEasy/";
 
 		// Use this for initialization
@@ -22,7 +22,7 @@ using System.Collections;
 			if (GameEnd == false && isGameStarted == false && TextScript.Prediction !=0) {
 				StartCoroutine ("RollTheDice");
 				isGameStarted = true;
-				hello = false;
+				isRollFinished = false;
 			}
 		}
 
@@ -39,6 +39,6 @@ using System.Collections;
 			WinSide = finalSideBot;
 			GameEnd = true;
 			isGameStarted = false;
-			hello = true;
+			isRollFinished = true;
 		}
 	}
