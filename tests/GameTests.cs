@@ -10,7 +10,7 @@ using Xunit;
 		static string Menu () {
 			TextScript.PlayerScore = TextScript.ComputerScore = 10;
 			TextScript.Prediction = 0;
-			SoundManagerScript.isSoundActive = false;
+			SoundManagerScript.isSoundMuted = false;
 			Dice2.DiceSidesFolder = "DiceSides/GameEasy/";
 			return Host.Open ();
 		}

@@ -3,7 +3,7 @@ using UnityEngine;
 	public class SoundManagerScript : MonoBehaviour {
 		public  static AudioClip soundWin, soundLose, soundDraw, soundGameOver, soundDice;
 		public static AudioSource audioSrc;
-		public static bool isSoundActive;
+		public static bool isSoundMuted;
 
 		void Start() {
 			soundWin = Resources.Load<AudioClip> ("you_win");
@@ -16,7 +16,7 @@ using UnityEngine;
 		}
 
 		public static void PlaySound(string clip) {
-			if (!isSoundActive) {
+			if (!isSoundMuted) {
 			    switch (clip) {
 			        case "you_win":
 				    audioSrc.PlayOneShot (soundWin);

@@ -2,7 +2,7 @@ using UnityEngine;
 
 	public class ToggleScript : MonoBehaviour {
 		public void ToggleChange(bool value) {
-			SoundManagerScript.isSoundActive = value;
+			SoundManagerScript.isSoundMuted = value;
 		}
 
 		public void GameEasy(bool easy) {
