@@ -35,15 +35,13 @@ using System.Collections;
 
 		private IEnumerator RollTheDice () {
 			int randomDiceSide = 0;
-			int finalSide = 0;
 
 			for (int i = 0; i <= 40; i++) {
 				randomDiceSide = Random.Range (0, 6);
 				render.sprite = diceSides [randomDiceSide];
 				yield return new WaitForSeconds (0.05f); // анимация кубика
 			}
-			finalSide = randomDiceSide + 1;
-			WinSide = finalSide;
+			WinSide = randomDiceSide + 1;
 			isGameStarted = false;
 			GameEnd = true;
 		}

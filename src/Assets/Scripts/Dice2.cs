@@ -28,15 +28,13 @@ using System.Collections;
 
 		private IEnumerator RollTheDice () {
 			int randomDiceSideBot = 0;
-			int finalSideBot = 0;
 
 			for (int i = 0; i <= 40; i++) {
 				randomDiceSideBot = Random.Range (0, 6);
 				rend.sprite = diceSides [randomDiceSideBot];
 				yield return new WaitForSeconds (0.05f);  // анимация кубика
 			}
-			finalSideBot = randomDiceSideBot + 1;
-			WinSide = finalSideBot;
+			WinSide = randomDiceSideBot + 1;
 			GameEnd = true;
 			isGameStarted = false;
 			isRollFinished = true;
